@@ -128,8 +128,8 @@ namespace RenriRio.Language
             languageMaps.Add(new languageMap("lang_groupBox5", "网口通信配置", "Ethernet communication setup"));
             languageMaps.Add(new languageMap("lang_lblGetAddr", "IP获取方式", "IP Setup"));
             languageMaps.Add(new languageMap("lang_lblStaticIP", "静态IP地址", "Static IP"));
-            languageMaps.Add(new languageMap("lang_lblStaticMask", "静态网关地址", "Static Gateway"));
-            languageMaps.Add(new languageMap("lang_lblStaticGW", "静态子网掩码", "Subnet mask"));
+            languageMaps.Add(new languageMap("lang_lblStaticMask", "静态子网掩码", "Subnet mask"));
+            languageMaps.Add(new languageMap("lang_lblStaticGW", "静态网关地址", "Static Gateway"));
             languageMaps.Add(new languageMap("lang_lblStaticDNS", "静态DNS地址", "Static DNS"));
             languageMaps.Add(new languageMap("lang_groupBox6", "Socket 配置", "Socket setup"));
 
