@@ -66,6 +66,13 @@ namespace RenriRio
             serialPort.RtsEnable = true;
             serialPort.ReadTimeout = giRecvTimeout;
             serialPort.Close();
+            if (Type.GetType("Mono.Runtime") != null)//Mono 不触发 DataReceived 事件，用定时器查询接收
+            {
+                System.Windows.Forms.Timer recvTimer = new System.Windows.Forms.Timer();
+                recvTimer.Interval = 50;
+                recvTimer.Tick += (u, t) => { if (serialPort.IsOpen && serialPort.BytesToRead > 0) SerialDataReceived(serialPort, null); };
+                recvTimer.Start();
+            }
         }
 
         /// <summary>
@@ -304,12 +311,12 @@ namespace RenriRio
                 {
                     if (serialPort.IsOpen) { serialPort.Close(); }
                     SetSerialPort();
+                    serialPort.Open();
                     cbBoxBaudRate.Enabled = false;
                     cbBoxParity.Enabled = false;
                     cbBoxPortName.Enabled = false;
                     cbBoxStopBits.Enabled = false;
                     cbBoxDataBits.Enabled = false;
-                    serialPort.Open();
                     this.bt_OpenSerialPort.Text = languageManager.AllLangFun("lang_msg_Close");
                 }
                 catch (Exception error)
