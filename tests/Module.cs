@@ -68,13 +68,20 @@ namespace RenriRio.Tests
             return (SerialPort)typeof(MainForm).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        //打开串口并进入配置模式
-        public static MainForm StartConfiguring()
+        //启动主窗体并打开模块替身的串口
+        public static MainForm StartWithPortOpen()
         {
             MainForm form = Ui.Start();
             Ui.Get<ComboBox>(form, "cbBoxPortName").SelectedItem = Port;
             Ui.Get<Button>(form, "bt_OpenSerialPort").PerformClick();
             Assert.True(FormPort(form).IsOpen);
+            return form;
+        }
+
+        //打开串口并进入配置模式
+        public static MainForm StartConfiguring()
+        {
+            MainForm form = StartWithPortOpen();
             Ui.Get<Button>(form, "btnGoCmdMode").PerformClick();
             Assert.True(Ui.WaitFor(() => LogText(form).Contains("已进入AT指令模式")), LogText(form));
             return form;

@@ -236,9 +236,7 @@ namespace RenriRio.Tests
         public void SendTestDataReachesTheModuleInDataMode()
         {
             Module.Run();
-            form = Ui.Start();
-            Get<ComboBox>("cbBoxPortName").SelectedItem = Module.Port;
-            Click("bt_OpenSerialPort");
+            form = Module.StartWithPortOpen();
             SendTestDataAndExpectTheModuleGetsIt("test data over the air");
         }
 

@@ -52,12 +52,7 @@ namespace RenriRio.Tests
 
         public static void Pump(int ms)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            WaitFor(() => false, ms);
         }
 
         //处理消息直到条件成立，超时返回 false
