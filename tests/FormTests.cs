@@ -40,8 +40,13 @@ namespace RenriRio.Tests
             string config = Path.Combine(dir, "config", "config.json");
             using (MainForm form = Ui.Start())
             {
+                Ui.Get<ComboBox>(form, "cbxRelay").SelectedIndex = 2;
+                Ui.Get<ComboBox>(form, "cbxWorkMode").SelectedIndex = 1;
                 Ui.LangMenu(form).PerformClick();
                 Ui.AssertTexts(form, false);
+                Assert.Equal(2, Ui.Get<ComboBox>(form, "cbxRelay").SelectedIndex);
+                Assert.Equal(1, Ui.Get<ComboBox>(form, "cbxWorkMode").SelectedIndex);
+                Assert.True(Ui.Get<GroupBox>(form, "groupBox5").Enabled);
                 Assert.Equal("Subnet mask", Ui.Get<Label>(form, "lblStaticMask").Text);
                 Assert.Equal("中文", Ui.LangMenu(form).Text);
                 Assert.Contains("\"Lang\": \"False\"", File.ReadAllText(config));

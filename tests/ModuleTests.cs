@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -85,6 +87,13 @@ namespace RenriRio.Tests
             Assert.Equal(115200, Module.FormPort(form).BaudRate);
             Assert.Equal(System.IO.Ports.Parity.Even, Module.FormPort(form).Parity);
             Assert.False(Get<ComboBox>("cbBoxPortName").Enabled);
+
+            //串口事件线程上的接收回调不等待界面线程：关闭串口要等事件线程结束，否则死锁
+            Thread eventThread = new Thread(() => typeof(MainForm).GetMethod("SerialDataReceived", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { Module.FormPort(form), null })) { IsBackground = true };
+            eventThread.Start();
+            Assert.True(eventThread.Join(3000));
+            Ui.Pump(300);
 
             Click("bt_OpenSerialPort");
             Assert.Equal("打开", Get<Button>("bt_OpenSerialPort").Text);
@@ -189,6 +198,7 @@ namespace RenriRio.Tests
 
             GetParameters();
             Get<ComboBox>("cbxWorkMode").SelectedIndex = 1;
+            Get<CheckBox>("checkBox1").Checked = true;
             Get<TextBox>("tbxLog").Clear();
             foreach (var bad in new[]
             {

@@ -391,7 +391,7 @@ namespace RenriRio
         /// </summary>
         private void SerialDataReceived(object sender, SerialDataReceivedEventArgs e)//串口数据接收响应函数
         {
-            this.Invoke(new EventHandler((u, t) =>
+            this.BeginInvoke(new EventHandler((u, t) =>
             {//实现对串口的控件tbxLog进行赋值操作
                 if (serialPort.IsOpen)//判断串口打开
                 {
@@ -505,6 +505,7 @@ namespace RenriRio
                                         if (sKey.Length < 32)
                                         {
                                             tbxLog.AppendText("DTMBPSW" + languageManager.AllLangFun("lang_msg_DataLengthErr"));
+                                            gsRecvData = string.Empty;
                                         }
                                         else
                                         {
@@ -580,8 +581,9 @@ namespace RenriRio
                             btnSavePara.Enabled = true;
                         }
                     }
-                    catch (Exception)
+                    catch (Exception error)
                     {
+                        tbxLog.AppendText(languageManager.AllLangFun("lang_msg_Err") + error.Message + "\r\n");
                         giGetCmdSum = 0;
                         btnGetPara.Enabled = true;
                         return;
@@ -702,7 +704,7 @@ namespace RenriRio
             }
             giFrequency = iFrequency;
 
-            if(groupBox2.Enabled)
+            if(groupBox2.Visible)
             {
                 int iBufSize;
                 if (!int.TryParse(tbxBufSize.Text.Trim(), out iBufSize))
@@ -1202,11 +1204,12 @@ namespace RenriRio
             lblRFBand.Text = languageManager.AllLangFun("lang_lblRFBand");
             lblNetHop.Text = languageManager.AllLangFun("lang_lblNetHop");
             lblRelay.Text = languageManager.AllLangFun("lang_lblRelay");
+            int iRelay = cbxRelay.SelectedIndex;
             cbxRelay.Items.Clear();
             cbxRelay.Items.Add(languageManager.AllLangFun("lang_cbxRelay0"));
             cbxRelay.Items.Add(languageManager.AllLangFun("lang_cbxRelay1"));
             cbxRelay.Items.Add(languageManager.AllLangFun("lang_cbxRelay2"));
-			cbxRelay.SelectedIndex = 0;
+			cbxRelay.SelectedIndex = Math.Max(iRelay, 0);
             lblTimeSlot.Text = languageManager.AllLangFun("lang_lblTimeSlot");
             lblFrequency.Text = languageManager.AllLangFun("lang_lblFrequency");
             lblFrequencyMin.Text = languageManager.AllLangFun("lang_lblFrequencyMin");
@@ -1214,30 +1217,34 @@ namespace RenriRio
             checkBox1.Text = languageManager.AllLangFun("lang_checkBox1");
             groupBox2.Text = languageManager.AllLangFun("lang_groupBox2");
             lblSignalMode.Text = languageManager.AllLangFun("lang_lblSignalMode");
+            int iSignalMode = cbxSignalMode.SelectedIndex;
             cbxSignalMode.Items.Clear();
             cbxSignalMode.Items.Add(languageManager.AllLangFun("lang_cbxSignalMode0"));
             cbxSignalMode.Items.Add(languageManager.AllLangFun("lang_cbxSignalMode1"));
             cbxSignalMode.Items.Add(languageManager.AllLangFun("lang_cbxSignalMode2"));
-			cbxSignalMode.SelectedIndex = 0;
+			cbxSignalMode.SelectedIndex = Math.Max(iSignalMode, 0);
             lblCarrier.Text = languageManager.AllLangFun("lang_lblCarrier");
+            int iCarrier = cbxCarrier.SelectedIndex;
             cbxCarrier.Items.Clear();
             cbxCarrier.Items.Add(languageManager.AllLangFun("lang_cbxCarrier0"));
             cbxCarrier.Items.Add(languageManager.AllLangFun("lang_cbxCarrier1"));
             cbxCarrier.Items.Add(languageManager.AllLangFun("lang_cbxCarrier2"));
             cbxCarrier.Items.Add(languageManager.AllLangFun("lang_cbxCarrier3"));
-			cbxCarrier.SelectedIndex = 0;
+			cbxCarrier.SelectedIndex = Math.Max(iCarrier, 0);
             lblFreqHop.Text = languageManager.AllLangFun("lang_lblFreqHop");
+            int iFreqHop = cbxFreqHop.SelectedIndex;
             cbxFreqHop.Items.Clear();
             cbxFreqHop.Items.Add(languageManager.AllLangFun("lang_cbxFreqHop0"));
             cbxFreqHop.Items.Add(languageManager.AllLangFun("lang_cbxFreqHop1"));
-			cbxFreqHop.SelectedIndex = 0;
+			cbxFreqHop.SelectedIndex = Math.Max(iFreqHop, 0);
             lblTxPower.Text = languageManager.AllLangFun("lang_lblTxPower");
+            int iTxPower = cbxTxPower.SelectedIndex;
             cbxTxPower.Items.Clear();
             cbxTxPower.Items.Add(languageManager.AllLangFun("lang_cbxTxPower0"));
             cbxTxPower.Items.Add(languageManager.AllLangFun("lang_cbxTxPower1"));
             cbxTxPower.Items.Add(languageManager.AllLangFun("lang_cbxTxPower2"));
             cbxTxPower.Items.Add(languageManager.AllLangFun("lang_cbxTxPower3"));
-			cbxTxPower.SelectedIndex = 0;
+			cbxTxPower.SelectedIndex = Math.Max(iTxPower, 0);
             lblBufSize.Text = languageManager.AllLangFun("lang_lblBufSize");
             lblKey1.Text = languageManager.AllLangFun("lang_lblKey1");
             lblKey2.Text = languageManager.AllLangFun("lang_lblKey2");
@@ -1246,12 +1253,13 @@ namespace RenriRio
             lblDevPara.Text = languageManager.AllLangFun("lang_lblDevPara");
             groupBox3.Text = languageManager.AllLangFun("lang_groupBox3");
             lblWorkMode.Text = languageManager.AllLangFun("lang_lblWorkMode");
+            int iWorkMode = cbxWorkMode.SelectedIndex;
             cbxWorkMode.Items.Clear();
             cbxWorkMode.Items.Add(languageManager.AllLangFun("lang_cbxWorkMode0"));
             cbxWorkMode.Items.Add(languageManager.AllLangFun("lang_cbxWorkMode1"));
             cbxWorkMode.Items.Add(languageManager.AllLangFun("lang_cbxWorkMode2"));
             cbxWorkMode.Items.Add(languageManager.AllLangFun("lang_cbxWorkMode3"));
-			cbxWorkMode.SelectedIndex = 0;
+			cbxWorkMode.SelectedIndex = Math.Max(iWorkMode, 0);
             groupBox4.Text = languageManager.AllLangFun("lang_groupBox4");
             lblSetBaudRate.Text = languageManager.AllLangFun("lang_lblSetBaudRate");
             lblSetDataBit.Text = languageManager.AllLangFun("lang_lblSetDataBit");
