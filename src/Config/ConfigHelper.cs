@@ -10,7 +10,7 @@ namespace RenriRio.Config
     public class ConfigHelper
     {
         public const string CONFIG_DIR = "config";
-        const string CONFIG_CONFIG_PATH = "config.json";
+        const string CONFIG_FILE_NAME = "config.json";
 
 
         Task<FenrinixInternalConfig> loadConfigFileTask;
@@ -29,15 +29,15 @@ namespace RenriRio.Config
                 Directory.CreateDirectory(CONFIG_DIR);
             }
 
-            var configDir = Path.Combine(CONFIG_DIR, CONFIG_CONFIG_PATH);
-            if (!File.Exists(configDir))
+            var configPath = Path.Combine(CONFIG_DIR, CONFIG_FILE_NAME);
+            if (!File.Exists(configPath))
             {
                 var configText = JsonConvert.SerializeObject(new FenrinixInternalConfig()
                 {
                     Lang = "true",
                     CustomTitle = "",
                 }, Formatting.Indented);
-                File.WriteAllText(configDir, configText);
+                File.WriteAllText(configPath, configText);
             }
 
 
@@ -49,16 +49,16 @@ namespace RenriRio.Config
         {
             return Task.Run(() =>
             {
-                string json = File.ReadAllText(Path.Combine(CONFIG_DIR, CONFIG_CONFIG_PATH));
+                string json = File.ReadAllText(Path.Combine(CONFIG_DIR, CONFIG_FILE_NAME));
                 return JsonConvert.DeserializeObject<FenrinixInternalConfig>(json);
             });
         }
         //保存配置文件，直接保存
-        void SaveInternlConfigFile(FenrinixInternalConfig configObj)
+        void SaveInternalConfigFile(FenrinixInternalConfig configObj)
         {
 
             var configText = JsonConvert.SerializeObject(configObj, Formatting.Indented);
-            File.WriteAllText(Path.Combine(CONFIG_DIR, CONFIG_CONFIG_PATH), configText);
+            File.WriteAllText(Path.Combine(CONFIG_DIR, CONFIG_FILE_NAME), configText);
         }
 
         public Task<FenrinixInternalConfig> GetConfigCoreAsync()
@@ -70,7 +70,7 @@ namespace RenriRio.Config
         {
             FenrinixInternalConfig config = await GetConfigCoreAsync();
             config.Lang = lang;
-            SaveInternlConfigFile(config);
+            SaveInternalConfigFile(config);
             loadConfigFileTask = LoadConfigAsync();
         }
     }

@@ -18,7 +18,7 @@ namespace RenriRio.Language
             else
             {
                 AddDefaultLang();
-                LangFlieCreate();
+                LangFileCreate();
             }
 
 
@@ -161,7 +161,7 @@ namespace RenriRio.Language
 
 
         }
-        void LangFlieCreate()
+        void LangFileCreate()
         {
             string confPath = "./language";
             if (!Directory.Exists(confPath))
@@ -190,24 +190,24 @@ namespace RenriRio.Language
         public string AllLangFun(string str)
         {
             string Text = "";
-            languageMap languagName = languageMaps.Find(delegate (languageMap tx)
+            languageMap langMap = languageMaps.Find(delegate (languageMap tx)
             {
                 return tx.LanguageName == str;
 
             });
-            if (languagName != null)
+            if (langMap != null)
             {
 
                 if (MainForm.zhFlag == false)//英文
                 {
-                    Text = languagName.EnName;
+                    Text = langMap.EnName;
 
 
 
                 }
                 else//中文
                 {
-                    Text = languagName.ZhName;
+                    Text = langMap.ZhName;
                     
 
                 }
