@@ -411,7 +411,7 @@ namespace RenriRio
                         {
                             if (len == 1 && bRecData[0] == 'a')
                             {
-                                serialPort.Write(btA, 0, 1);
+                                serialPort.Write(btA, 0, btA.Length);
                                 giAtFlag = 2;
                             }
                             else
